@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Jalbeno.WCF.WebCalendarService.Contracts.DataContracts
+{
+    [DataContract]
+    public class WebCalendarProfileDataProvider
+    {
+    }
+}
