@@ -2,12 +2,12 @@ using System.Runtime.Serialization;
 
 namespace Jalbeno.WCF.WebCalendarService.Contracts.DataContracts
 {
+    /// <summary>
+    /// Member names are part of the wire format; renaming one breaks existing clients.
+    /// </summary>
     [DataContract]
     public enum CalendarMethod
     {
-        /// <summary>
-        /// Member names are part of the wire format; renaming one breaks existing clients.
-        /// </summary>
         [EnumMember] Publish,
         [EnumMember] Request
     }
