@@ -36,8 +36,7 @@ namespace Jalbeno.WCF.WebCalendarService.Contracts.Tests
                 Settings = new PersonalAppointmentsWebCalendarSettings { IncludeTravelAppointments = false, DaysOffsetInPast = 7 }
             };
 
-            var result = Assert.IsType<PersonalAppointmentsWebCalendarProfile>(
-                RoundTrip(serializer, (WebCalendarProfile)profile, out _));
+            var result = Assert.IsType<PersonalAppointmentsWebCalendarProfile>(RoundTrip(serializer, profile, out _));
 
             Assert.Equal(profile.Id, result.Id);
             Assert.False(result.Settings.IncludeTravelAppointments);
